@@ -111,9 +111,9 @@ namespace CorpPortal.ViewModels
         {
             // Загрузка сохраненных учетных данных
             var (username, password) = Credentials.LoadCredentials();
-            // Both values are null only when no credentials file exists; an empty saved pair still
-            // counts and ticks the box.
-            if (username != null && password != null)
+            // No credentials file, or the empty pair saved when remembering was off, leaves the box
+            // unticked.
+            if (!string.IsNullOrEmpty(username) && !string.IsNullOrEmpty(password))
             {
                 Login = username;
                 Password = password;

@@ -38,9 +38,8 @@ namespace CorpPortal.ViewModels
         private void loadDocument()
         {
 
-            // Rejects null fields and a single space; empty strings and other whitespace still get
-            // through.
-            if(!(TxtFilePath != null && DocumentName != null) || (TxtFilePath == " " || DocumentName == " "))
+            // Rejects null or blank fields.
+            if(string.IsNullOrWhiteSpace(TxtFilePath) || string.IsNullOrWhiteSpace(DocumentName))
             {
                 MessageBox.Show($"Заполните все поля");
                 return;

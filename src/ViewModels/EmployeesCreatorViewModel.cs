@@ -1,6 +1,5 @@
 using CorpPortal.Models;
 using CorpPortal.ViewModel.Commands;
-using MahApps.Metro.Controls.Dialogs;
 using System.ComponentModel;
 using System.Windows;
 
@@ -77,8 +76,8 @@ namespace CorpPortal.ViewModels
         private void createEmployee()
         {
 
-            // Only null and a single space count as empty; the numeric fields are never checked.
-            if (!(Login != null && Password != null && Full_name != null && Phone != null) || (Login == " " || Password == " " || Full_name == " " || Phone == " "))
+            // Null and blank text count as empty; the numeric fields are never checked.
+            if (string.IsNullOrWhiteSpace(Login) || string.IsNullOrWhiteSpace(Password) || string.IsNullOrWhiteSpace(Full_name) || string.IsNullOrWhiteSpace(Phone))
             {
                 MessageBox.Show($"Заполните все поля");
                 return;

@@ -57,8 +57,8 @@ namespace CorpPortal.ViewModels
         private void createTask()
         {
 
-            // Blocks null or single-space fields; the date text is passed on without parsing.
-            if (!(TaskName != null && DueDate != null && Description != null) || (TaskName == " " || DueDate == " " || Description == " "))
+            // Blocks null or blank fields; the date text is passed on without parsing.
+            if (string.IsNullOrWhiteSpace(TaskName) || string.IsNullOrWhiteSpace(DueDate) || string.IsNullOrWhiteSpace(Description))
             {
                 MessageBox.Show($"Заполните все поля");
                 return;
