@@ -24,8 +24,7 @@ namespace CorpPortal.Utilities
         {
             try
             {
-                // If any read fails, later values keep what earlier calls left, which is empty on
-                // first run.
+                // If any read fails, the message is shown and the window keeps its default look.
                 theme = File.ReadAllText(pathTheme);
                 WTB = File.ReadAllText(pathWTB);
                 colorButton = File.ReadAllText(pathBC);
@@ -34,6 +33,7 @@ namespace CorpPortal.Utilities
             catch (Exception ex)
             {
                 MessageBox.Show($"Ошибка Cookie-файлов");
+                return;
             }
 
             // With empty text this throws, since the length check fails; the catch above does not
