@@ -81,18 +81,15 @@ namespace CorpPortal.ViewModels
                         // values.
                         ProfileInfo.LoadProfile(userdata);
 
-                        string username = Login;
-                        string password = Password;
                         if (RememberBox == true)
                         {
-                            Credentials.SaveCredentials(username, password);
+                            Credentials.SaveCredentials(Login, Password);
                         }
                         else
                         {
                             // When remembering is off, empty values overwrite the stored file and
                             // leave no usable saved password.
-                            string EmptyU = ""; string EmptyP = "";
-                            Credentials.SaveCredentials(EmptyU, EmptyP);
+                            Credentials.SaveCredentials("", "");
                         }
 
                         Window home = new Home();

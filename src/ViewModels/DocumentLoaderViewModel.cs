@@ -74,9 +74,7 @@ namespace CorpPortal.ViewModels
 
                     if (openFileDialog.ShowDialog() == true)
                     {
-                        string selectedFilePath = openFileDialog.FileName;
-
-                        TxtFilePath = selectedFilePath;
+                        TxtFilePath = openFileDialog.FileName;
                     }
                 }));
             }
