@@ -10,9 +10,9 @@ using Xunit;
 namespace CorpPortal.Tests
 {
     /// <summary>
-    /// The jobs that run without WPF, against the corpportal database that .ci/run loads.
+    /// The portal's features that run without WPF, against the corpportal database that .ci/run loads.
     /// </summary>
-    public class JobTests
+    public class PortalTests
     {
         private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
 
